@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class GameAIController : MonoBehaviour {
+
+    public static bool shouldShowBanner;
+}
