@@ -2,5 +2,5 @@ using UnityEngine;
 
 public class GameAIController : MonoBehaviour {
 
-    public static bool shouldShowBanner;
+	public static bool shouldShowBanner;
 }

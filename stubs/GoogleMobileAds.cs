@@ -1,64 +1,56 @@
-// Stand-in for the Google Mobile Ads SDK, an ad service that is not rebuilt: no network; a load
-// answers at once, and fails while noFill is on.
+// Stand-in for the Google Mobile Ads SDK (not rebuilt): a load answers at once, failing while noFill is on.
 using System;
 
 namespace GoogleMobileAds.Api {
 
-    public class AdRequest {
+	public class AdRequest {
 
-        public class Builder {
+		public class Builder {
 
-            public AdRequest Build() {
-                return new AdRequest();
-            }
-        }
-    }
+			public AdRequest Build() => new();
+		}
+	}
 
-    public class AdSize {
+	public class AdSize {
 
-        public static AdSize SmartBanner = new AdSize();
-        public int Width { get; }
-        public int Height { get; }
-    }
+		public static AdSize SmartBanner = new();
+		public int Width { get; }
+		public int Height { get; }
+	}
 
-    public enum AdPosition { Top }
+	public enum AdPosition { Top }
 
-    public class AdFailedToLoadEventArgs : EventArgs {
+	public class AdFailedToLoadEventArgs : EventArgs {
 
-        public string Message;
-    }
+		public string Message;
+	}
 
-    public class Ad {
+	public class Ad {
 
-        public static bool noFill;
-        public int loadCount;
-        public event EventHandler AdLoaded;
-        public event EventHandler<AdFailedToLoadEventArgs> AdFailedToLoad;
+		public static bool noFill;
+		public int loadCount;
+		public event EventHandler AdLoaded;
+		public event EventHandler<AdFailedToLoadEventArgs> AdFailedToLoad;
 
-        public void LoadAd(AdRequest request) {
-            loadCount++;
-            if (noFill) AdFailedToLoad?.Invoke(this, new AdFailedToLoadEventArgs { Message = "No fill" });
-            else AdLoaded?.Invoke(this, EventArgs.Empty);
-        }
-    }
+		public void LoadAd(AdRequest request) {
+			loadCount++;
+			if (noFill) AdFailedToLoad?.Invoke(this, new() { Message = "No fill" });
+			else AdLoaded?.Invoke(this, EventArgs.Empty);
+		}
+	}
 
-    public class BannerView : Ad {
+	public class BannerView : Ad {
 
-        public bool isShowing;
+		public bool isShowing;
 
-        public BannerView(string adUnitId, AdSize adSize, AdPosition position) {
-            // A loaded banner shows itself.
-            AdLoaded += (sender, args) => isShowing = true;
-        }
+		// A loaded banner shows itself.
+		public BannerView(string adUnitId, AdSize adSize, AdPosition position) => AdLoaded += (sender, args) => isShowing = true;
 
-        public void Hide() {
-            isShowing = false;
-        }
-    }
+		public void Hide() => isShowing = false;
+	}
 
-    public class InterstitialAd : Ad {
+	public class InterstitialAd : Ad {
 
-        public InterstitialAd(string adUnitId) {
-        }
-    }
+		public InterstitialAd(string adUnitId) { }
+	}
 }

@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine, a host that is not rebuilt: the members the scripts call, and
-// PlayerLoop.RunFrame, the host's call each frame.
+// Stand-in for the Unity engine (not rebuilt): the members the scripts call, and the host's frame call.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -7,113 +6,98 @@ using System.Reflection;
 
 namespace UnityEngine {
 
-    public class Object {
+	public class Object {
 
-        internal static HashSet<Object> kept = new HashSet<Object>();
+		internal static HashSet<Object> kept = new();
 
-        public static void Destroy(Object obj) {
-            if (obj is MonoBehaviour component) component.gameObject.components.Remove(component);
-            else GameObject.scene.Remove((GameObject)obj);
-        }
+		public static void Destroy(Object obj) {
+			if (obj is MonoBehaviour component) component.gameObject.components.Remove(component);
+			else GameObject.scene.Remove((GameObject)obj);
+		}
 
-        public static void DontDestroyOnLoad(Object target) {
-            kept.Add(target);
-        }
-    }
+		public static void DontDestroyOnLoad(Object target) => kept.Add(target);
+	}
 
-    public class GameObject : Object {
+	public class GameObject : Object {
 
-        public static List<GameObject> scene = new List<GameObject>();
-        public List<MonoBehaviour> components = new List<MonoBehaviour>();
-        public Transform transform = new Transform();
+		public static List<GameObject> scene = new();
+		public List<MonoBehaviour> components = new();
+		public Transform transform = new();
 
-        public GameObject(string name) {
-            scene.Add(this);
-        }
+		public GameObject(string name) => scene.Add(this);
 
-        public T AddComponent<T>() where T : MonoBehaviour, new() {
-            T component = new T { gameObject = this };
-            components.Add(component);
-            component.Call("Awake");
-            return component;
-        }
-    }
+		public T AddComponent<T>() where T : MonoBehaviour, new() {
+			T component = new T { gameObject = this };
+			components.Add(component);
+			component.Call("Awake");
+			return component;
+		}
+	}
 
-    public class MonoBehaviour : Object {
+	public class MonoBehaviour : Object {
 
-        public GameObject gameObject;
-        internal bool started;
-        internal List<(float time, string name)> invokes = new List<(float, string)>();
+		public GameObject gameObject;
+		internal bool started;
+		internal List<(float time, string name)> invokes = new();
 
-        public Transform transform { get { return gameObject.transform; } }
+		public Transform transform => gameObject.transform;
 
-        public static void print(object message) {
-            Console.WriteLine(message);
-        }
+		public static void print(object message) => Console.WriteLine(message);
 
-        public void Invoke(string methodName, float time) {
-            invokes.Add((PlayerLoop.time + time, methodName));
-        }
+		public void Invoke(string methodName, float time) => invokes.Add((PlayerLoop.time + time, methodName));
 
-        // Public or private; a name that is not there calls nothing.
-        internal void Call(string name) {
-            GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, null);
-        }
-    }
+		// A name that is not there calls nothing.
+		internal void Call(string name) =>
+			GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, null);
+	}
 
-    public static class PlayerLoop {
+	public static class PlayerLoop {
 
-        internal static float time;
+		internal static float time;
 
-        public static void RunFrame(float deltaTime) {
-            foreach (MonoBehaviour component in Live().Where(c => !c.started)) {
-                component.started = true;
-                component.Call("Start");
-            }
-            Live().ForEach(c => c.Call("Update"));
-            time += deltaTime;
-            foreach (MonoBehaviour component in Live()) {
-                var due = component.invokes.FindAll(i => i.time <= time);
-                component.invokes.RemoveAll(i => i.time <= time);
-                due.ForEach(i => component.Call(i.name));
-            }
-        }
+		public static void RunFrame(float deltaTime) {
+			foreach (MonoBehaviour component in Live().Where(c => !c.started)) {
+				component.started = true;
+				component.Call("Start");
+			}
+			Live().ForEach(c => c.Call("Update"));
+			time += deltaTime;
+			foreach (MonoBehaviour component in Live()) {
+				var due = component.invokes.FindAll(i => i.time <= time);
+				component.invokes.RemoveAll(i => i.time <= time);
+				due.ForEach(i => component.Call(i.name));
+			}
+		}
 
-        private static List<MonoBehaviour> Live() {
-            return GameObject.scene.SelectMany(o => o.components).ToList();
-        }
-    }
+		private static List<MonoBehaviour> Live() => GameObject.scene.SelectMany(o => o.components).ToList();
+	}
 
-    public class Transform {
+	public class Transform {
 
-        public Vector3 position, localScale = new Vector3(1f, 1f, 1f);
+		public Vector3 position, localScale = new Vector3(1f, 1f, 1f);
 
-        public Vector3 localPosition { get { return position; } set { position = value; } }
-    }
+		public Vector3 localPosition { get => position; set => position = value; }
+	}
 
-    public record struct Vector3(float x, float y, float z);
+	public record struct Vector3(float x, float y, float z);
 
-    public class Camera {
+	public class Camera {
 
-        public static Camera main;
-        public float orthographicSize, aspect;
-    }
+		public static Camera main;
+		public float orthographicSize, aspect;
+	}
 
-    public static class Debug {
+	public static class Debug {
 
-        public static void LogWarning(object message) {
-            Console.WriteLine(message);
-        }
-    }
+		public static void LogWarning(object message) => Console.WriteLine(message);
+	}
 }
 
 namespace UnityEngine.SceneManagement {
 
-    public static class SceneManager {
+	public static class SceneManager {
 
-        // Unloads every game object that DontDestroyOnLoad did not keep.
-        public static void LoadScene(string sceneName) {
-            GameObject.scene.RemoveAll(o => !Object.kept.Contains(o));
-        }
-    }
+		// Unloads every game object that DontDestroyOnLoad did not keep.
+		public static void LoadScene(string sceneName) => GameObject.scene.RemoveAll(o => !Object.kept.Contains(o));
+	}
 }
