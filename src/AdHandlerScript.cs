@@ -98,8 +98,9 @@ public class AdHandlerScript : MonoBehaviour {
         this.isAdLoaded = false;
         print("Interstitial Failed to load: " + args.Message);
 
-        // Both ads share this handler, so a failure of either schedules reloads of both. The
+        // Both ads share this handler, so a failure of either schedules reloads of both, replacing any pending. The
         // methods are looked up by name string, so renaming them silently stops the retries.
+        CancelInvoke();
         Invoke("requestBannerAdAfterFailed", 10.0f);
         Invoke("requestInterstitialAdAfterFailed", 10.0f);
     }

@@ -46,6 +46,8 @@ namespace UnityEngine {
 
 		public void Invoke(string methodName, float time) => invokes.Add((PlayerLoop.time + time, methodName));
 
+		public void CancelInvoke() => invokes.Clear();
+
 		// A name that is not there calls nothing.
 		internal void Call(string name) =>
 			GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, null);

@@ -43,9 +43,8 @@ public class GameTests {
 	[Fact]
 	public void FailedLoadRetriesAfterTenSeconds() {
 		AdHandlerScript ads = At<AdHandlerScript>(0f);
-		PlayerLoop.RunFrame(0f);
 		Ad.noFill = true;
-		ads.requestBannerAdAfterFailed();
+		PlayerLoop.RunFrame(0f);
 		Ad.noFill = false;
 		Assert.False(ads.isAdLoaded);
 		PlayerLoop.RunFrame(9.9f);
