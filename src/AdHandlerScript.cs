@@ -84,9 +84,6 @@ public class AdHandlerScript : MonoBehaviour {
         // not want a banner.
         if (!GameAIController.shouldShowBanner)
         {
-            
-            int hgt= AdSize.SmartBanner.Height;
-            int wdh = AdSize.SmartBanner.Width;
             this.bannerView.Hide();
         }
 

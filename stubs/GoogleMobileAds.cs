@@ -14,8 +14,6 @@ namespace GoogleMobileAds.Api {
 	public class AdSize {
 
 		public static AdSize SmartBanner = new();
-		public int Width { get; }
-		public int Height { get; }
 	}
 
 	public enum AdPosition { Top }
